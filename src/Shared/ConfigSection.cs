@@ -1,0 +1,7 @@
+namespace CustomerCalculator.Shared
+{
+	public static class ConfigSection
+	{
+		public const string LogoImagePath = "LogoImagePath";
+	}
+}
