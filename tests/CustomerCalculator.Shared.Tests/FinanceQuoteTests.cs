@@ -68,6 +68,7 @@ namespace CustomerCalculator.Shared.Tests
 
 			Assert.Null(quote.VendorContact);
 			Assert.Equal(";a@nordelia.com;b@nordelia.com", quote.EmailDistributionList);
+			Assert.Equal(";bcc@nordelia.com", new FinanceQuoteViewModel { NordeliaBccEmailList = "bcc@nordelia.com" }.EmailDistributionList);
 		}
 	}
 }

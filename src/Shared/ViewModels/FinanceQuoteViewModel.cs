@@ -26,7 +26,7 @@ namespace CustomerCalculator.Shared.ViewModels
 		public string? SalesRepId { get; set; }
 		public List<VendorContact>? VendorContacts { get; set; }
 
-		public VendorContact? VendorContact => VendorContacts.SingleOrDefault((vc) => SalesRepId == vc.id.ToString());
+		public VendorContact? VendorContact => VendorContacts?.SingleOrDefault((vc) => SalesRepId == vc.id.ToString());
 
 		public string FirstName
 		{
