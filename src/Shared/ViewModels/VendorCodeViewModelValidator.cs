@@ -10,7 +10,7 @@ namespace CustomerCalculator.Shared.ViewModels
 
 			When(vc => !string.IsNullOrWhiteSpace(vc.Code), () =>
 			{
-				this.RuleFor(vc => vc.Code).Custom((list, context) =>
+				this.RuleFor(vc => vc.Code).Custom((code, context) =>
 				{
 					if (!context.InstanceToValidate.CodeIsValid)
 					{
