@@ -116,7 +116,7 @@ namespace CustomerCalculator.Shared.ViewModels
 			this.OverLimit = (financeAmount.MaxFinanceAmount != null) && (financeAmount.FinanceAmountValue > financeAmount.MaxFinanceAmount);
 			if (this.OverLimit)
 			{
-				this.Term = 48;
+				this.Term = Constants.DefaultTerm;
 			}
 			this.EnduserId = financeAmount.EnduserId;
 			this.VendorId = financeAmount.VendorId;
